@@ -9,16 +9,21 @@ namespace mirus.Recovery
 
         public recover()
         {
+            cmds.Add(new devicesCommand());
         }
 
         public void Run()
         {
             string STARTER_TEXT = "mirus@recovery> ";
-            // Runs until the process ends; this method never returns.
+            // Runs until the end of input, when ReadLine gives null.
             while (true)
             {
                 Console.Write(STARTER_TEXT);
                 string input = Console.ReadLine();
+                if (input == null)
+                {
+                    return;
+                }
                 // Splitting on single spaces keeps empty entries, so doubled spaces produce empty
                 // words and a blank line yields one empty word.
                 string[] words = input.Split(' ');
@@ -36,7 +41,7 @@ namespace mirus.Recovery
 
         public abstract class recoveryCommand
         {
-            public string Name
+            public virtual string Name
             {
                 get
                 {

@@ -59,8 +59,12 @@ namespace corelib.IO
     /// <param name="b">The byte to write</param>
     public void Write(byte b)
     {
-      // There is no bounds check or growth; writing at or past the array length throws
-      // IndexOutOfRangeException before _pos is incremented.
+      // An autosize stream grows so that the byte lands; any other throws IndexOutOfRangeException
+      // at or past the array length, before _pos is incremented.
+      if(_scalar && _pos>=_content.Length)
+      {
+        Resize(_pos+1);
+      }
       _content[_pos]=b;
       _pos++;
     }
@@ -84,8 +88,7 @@ namespace corelib.IO
     {
       // The cast keeps only the low byte of the UTF-16 code unit, so 0x00E9 is stored as 0xE9 but
       // 0x20AC is stored as 0xAC.
-      _content[_pos]=((byte)c);
-      _pos++;
+      Write((byte)c);
     }
 
     /// <summary>
@@ -95,8 +98,7 @@ namespace corelib.IO
     public void Write(int i)
     {
       // Only the low 8 bits are kept, one byte per int, so 300 is stored as 44 and -1 as 255.
-      _content[_pos]=((byte)i);
-      _pos++;
+      Write((byte)i);
     }
 
     /// <summary>
@@ -172,8 +174,14 @@ namespace corelib.IO
       _pos=pos;
     }
 
-    public void Resize(byte newSize)
+    /// <summary>
+    /// Makes the stream <c>newSize</c> bytes long, keeping the bytes that fit.
+    /// </summary>
+    /// <param name="newSize">The new size of the stream.</param>
+    public void Resize(int newSize)
     {
+      Array.Resize(ref _content,newSize);
+      _size=newSize;
     }
 
     /// <summary>
