@@ -1,5 +1,4 @@
 using System;
-using System.Runtime;
 namespace corelib.IO
 {
   /// <summary>
@@ -11,7 +10,7 @@ namespace corelib.IO
     byte[] _content;
     int _size=0;
     int _pos=0;
-    bool _scalar=false;
+    bool _autosize=false;
     public int Type
     {
       get
@@ -61,7 +60,7 @@ namespace corelib.IO
     {
       // An autosize stream grows so that the byte lands; any other throws IndexOutOfRangeException
       // at or past the array length, before _pos is incremented.
-      if(_scalar && _pos>=_content.Length)
+      if(_autosize && _pos>=_content.Length)
       {
         Resize(_pos+1);
       }
@@ -108,10 +107,9 @@ namespace corelib.IO
     public void Write(string s)
     {
       // s must not be null; each character takes one byte at the current position.
-      char[] sa = s.ToCharArray();
-      for(int i=0;i<sa.Length;i++)
+      for(int i=0;i<s.Length;i++)
       {
-        Write(sa[i]);
+        Write(s[i]);
       }
     }
     #endregion
@@ -145,7 +143,7 @@ namespace corelib.IO
       // The result is always 0 to 255, so values outside that range written by Write(int) do not
       // read back the same.
       _pos++;
-      return ((int)_content[_pos-1]);
+      return _content[_pos-1];
     }
     /// <summary>
     /// Reads a string from the stream at the current position.
@@ -207,7 +205,7 @@ namespace corelib.IO
       _content=new byte[size];
       _size=size;
       _type=streamtype;
-      _scalar=autosize;
+      _autosize=autosize;
     }
     #endregion
   }
