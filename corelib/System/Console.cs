@@ -1,4 +1,3 @@
-using System;
 using hardware.TextScreen;
 namespace corelib.System
 {

@@ -1,4 +1,3 @@
-using System;
 namespace hardware.TextScreen
 {
 	/// <summary>
